@@ -1,0 +1,1 @@
+<%@ Application Inherits="TelerikMVCTestRazor.MvcApplication" Language="C#" %>
