@@ -16,7 +16,7 @@ namespace TelerikMVCTestRazor.Controllers
 
             // First() throws if the list is empty. With the sample data this picks restaurant 1.
             var selectedRestaurantID = Restaurant.getRestaurants().First().RestaurantID;
-            ViewData["id"] = (int?)selectedRestaurantID;
+            ViewData["id"] = selectedRestaurantID;
             ViewData["ReviewsGrid"] = GetReviewsByRestaurantID(selectedRestaurantID);
 
             return View();
